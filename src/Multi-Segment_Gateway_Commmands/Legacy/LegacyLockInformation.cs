@@ -63,7 +63,7 @@ namespace Multi_Segment_Gateway_Commmands.Legacy
 
             try
             {
-                byte[] jsonBytes = new byte[jsonString.Length];
+                byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                 Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
 
                 using (MemoryStream ms = new MemoryStream(jsonBytes))

@@ -1080,7 +1080,7 @@ namespace Multi_Segment_Gateway_Commmands
             Command cmd = null;
             try
             {
-                byte[] byteArray = new byte[jsonString.Length];
+                byte[] byteArray = new byte[Encoding.Default.GetByteCount(jsonString)];
                 Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, byteArray, 0);
 
                 using (MemoryStream ms = new MemoryStream(byteArray))

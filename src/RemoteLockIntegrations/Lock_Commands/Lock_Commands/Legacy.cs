@@ -129,7 +129,7 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyStatusRequest Deserialize(String jsonString) {
                 LegacyStatusRequest cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[jsonString.Length];
+                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                     Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyStatusRequest));
@@ -192,7 +192,7 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyLockControl Deserialize(String jsonString) {
                 LegacyLockControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[jsonString.Length];
+                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                     Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyLockControl));
@@ -255,7 +255,7 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyZigbeeMiscControl Deserialize(String jsonString) {
                 LegacyZigbeeMiscControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[jsonString.Length];
+                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                     Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyZigbeeMiscControl));
@@ -313,7 +313,7 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyZigBeeNetworkControl Deserialize(String jsonString) {
                 LegacyZigBeeNetworkControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[jsonString.Length];
+                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                     Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyZigBeeNetworkControl));
@@ -605,7 +605,7 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyCommand Deserialize(String jsonString) {
                 LegacyCommand cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[jsonString.Length];
+                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
                     Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyCommand));
