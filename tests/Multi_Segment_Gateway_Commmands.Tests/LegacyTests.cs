@@ -92,6 +92,8 @@ namespace Multi_Segment_Gateway_Commmands.Tests
         {
             var report = WithHeader(new LegacyCommand
             {
+                LockID = 42,
+                NodeID = 0x1234,
                 GatewatIdentificationList = new List<LegacyGatewayIdentificationInfo> { new LegacyGatewayIdentificationInfo { ControllerType = 1, GatewayID = 3, ControllerVersion = 0x0207, MACAddress = new byte[] { 0, 0x0D, 0x6F, 1 }, ControllerBuildDate = Time } },
                 GatewayStatusInfoList = new List<LegacyGatewayStatusInfo> { new LegacyGatewayStatusInfo { LockCount = 4, ZigBeeState = ZigbeeNetworkStatus.ZIGBEE_UP, StatusGatewayID = 3 } },
                 LockStatusInfoList = new List<LegacyLockStatusInfo> { new LegacyLockStatusInfo { DeviceID = 42, BatteryLevel = 3000, LockState = 2 } },
@@ -103,6 +105,8 @@ namespace Multi_Segment_Gateway_Commmands.Tests
 
             Assert.Contains("\"GatewayIdentificationInfoList\":", json);
             AssertHeader(back, LegacyMessageID.GatewayRouterStatus);
+            Assert.Equal((ushort)42, back.LockID);
+            Assert.Equal((ushort)0x1234, back.NodeID);
             LegacyGatewayIdentificationInfo gateway = Assert.Single(back.GatewatIdentificationList);
             Assert.Equal((ushort)0x0207, gateway.ControllerVersion);
             Assert.Equal(new byte[] { 0, 0x0D, 0x6F, 1 }, gateway.MACAddress);

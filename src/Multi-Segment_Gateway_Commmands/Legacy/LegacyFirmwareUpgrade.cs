@@ -86,7 +86,7 @@ namespace Multi_Segment_Gateway_Commmands.Legacy
                 {
                     DataContractJsonSerializer serializer = new DataContractJsonSerializer(this.GetType());
                     serializer.WriteObject(stream, this);
-                    result = Encoding.Default.GetString(stream.ToArray());
+                    result = Encoding.UTF8.GetString(stream.ToArray());
                 }
             }
             catch (Exception e)
@@ -103,8 +103,8 @@ namespace Multi_Segment_Gateway_Commmands.Legacy
 
             try
             {
-                byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
 
                 using (MemoryStream ms = new MemoryStream(jsonBytes))
                 {

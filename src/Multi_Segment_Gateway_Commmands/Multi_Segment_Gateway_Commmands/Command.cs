@@ -1064,7 +1064,7 @@ namespace Multi_Segment_Gateway_Commmands
                     DataContractJsonSerializer ser = new DataContractJsonSerializer(this.GetType());
                     ser.WriteObject(ms, this);
                     byte[] json = ms.ToArray();
-                    jsonString = Encoding.Default.GetString(json);
+                    jsonString = Encoding.UTF8.GetString(json);
                 }
             }
             catch (Exception ex)
@@ -1080,8 +1080,8 @@ namespace Multi_Segment_Gateway_Commmands
             Command cmd = null;
             try
             {
-                byte[] byteArray = new byte[Encoding.Default.GetByteCount(jsonString)];
-                Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, byteArray, 0);
+                byte[] byteArray = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, byteArray, 0);
 
                 using (MemoryStream ms = new MemoryStream(byteArray))
                 {

@@ -116,7 +116,7 @@ namespace Multi_Segment_Gateway_Commmands {
                     using (MemoryStream serializerStream = new MemoryStream()) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(this.GetType());
                         jsonSerializer.WriteObject(serializerStream, this);
-                        jsonString = Encoding.Default.GetString(serializerStream.ToArray());
+                        jsonString = Encoding.UTF8.GetString(serializerStream.ToArray());
                     }
                 }
                 catch (Exception ex) {
@@ -129,8 +129,8 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyStatusRequest Deserialize(String jsonString) {
                 LegacyStatusRequest cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                    Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                    byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                    Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyStatusRequest));
                         cmd = (LegacyStatusRequest)jsonSerializer.ReadObject(deSerializestream);
@@ -179,7 +179,7 @@ namespace Multi_Segment_Gateway_Commmands {
                     using (MemoryStream serializerStream = new MemoryStream()) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(this.GetType());
                         jsonSerializer.WriteObject(serializerStream, this);
-                        jsonString = Encoding.Default.GetString(serializerStream.ToArray());
+                        jsonString = Encoding.UTF8.GetString(serializerStream.ToArray());
                     }
                 }
                 catch (Exception ex) {
@@ -192,8 +192,8 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyLockControl Deserialize(String jsonString) {
                 LegacyLockControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                    Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                    byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                    Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyLockControl));
                         cmd = (LegacyLockControl)jsonSerializer.ReadObject(deSerializestream);
@@ -242,7 +242,7 @@ namespace Multi_Segment_Gateway_Commmands {
                     using (MemoryStream serializerStream = new MemoryStream()) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(this.GetType());
                         jsonSerializer.WriteObject(serializerStream, this);
-                        jsonString = Encoding.Default.GetString(serializerStream.ToArray());
+                        jsonString = Encoding.UTF8.GetString(serializerStream.ToArray());
                     }
                 }
                 catch (Exception ex) {
@@ -255,8 +255,8 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyZigbeeMiscControl Deserialize(String jsonString) {
                 LegacyZigbeeMiscControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                    Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                    byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                    Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyZigbeeMiscControl));
                         cmd = (LegacyZigbeeMiscControl)jsonSerializer.ReadObject(deSerializestream);
@@ -300,7 +300,7 @@ namespace Multi_Segment_Gateway_Commmands {
                     using (MemoryStream serializerStream = new MemoryStream()) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(this.GetType());
                         jsonSerializer.WriteObject(serializerStream, this);
-                        jsonString = Encoding.Default.GetString(serializerStream.ToArray());
+                        jsonString = Encoding.UTF8.GetString(serializerStream.ToArray());
                     }
                 }
                 catch (Exception ex) {
@@ -313,8 +313,8 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyZigBeeNetworkControl Deserialize(String jsonString) {
                 LegacyZigBeeNetworkControl cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                    Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                    byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                    Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyZigBeeNetworkControl));
                         cmd = (LegacyZigBeeNetworkControl)jsonSerializer.ReadObject(deSerializestream);
@@ -401,8 +401,8 @@ namespace Multi_Segment_Gateway_Commmands {
             }
             [DataMember(Name = "NodeID", EmitDefaultValue = false)]
             public UInt16 NodeID {
-                get { return _lockID; }
-                set { _lockID = value; }
+                get { return _nodeID; }
+                set { _nodeID = value; }
             }
 
             /* MAC Address */
@@ -592,7 +592,7 @@ namespace Multi_Segment_Gateway_Commmands {
                     using (MemoryStream serializerStream = new MemoryStream()) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(this.GetType());
                         jsonSerializer.WriteObject(serializerStream, this);
-                        jsonString = Encoding.Default.GetString(serializerStream.ToArray());
+                        jsonString = Encoding.UTF8.GetString(serializerStream.ToArray());
                     }
                 }
                 catch (Exception ex) {
@@ -605,8 +605,8 @@ namespace Multi_Segment_Gateway_Commmands {
             public static LegacyCommand Deserialize(String jsonString) {
                 LegacyCommand cmd = null;
                 try {
-                    byte[] jsonBytes = new byte[Encoding.Default.GetByteCount(jsonString)];
-                    Encoding.Default.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
+                    byte[] jsonBytes = new byte[Encoding.UTF8.GetByteCount(jsonString)];
+                    Encoding.UTF8.GetBytes(jsonString, 0, jsonString.Length, jsonBytes, 0);
                     using (System.IO.MemoryStream deSerializestream = new System.IO.MemoryStream(jsonBytes)) {
                         System.Runtime.Serialization.Json.DataContractJsonSerializer jsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(typeof(LegacyCommand));
                         cmd = (LegacyCommand)jsonSerializer.ReadObject(deSerializestream);
