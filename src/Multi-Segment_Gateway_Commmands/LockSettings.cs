@@ -173,17 +173,13 @@ namespace Multi_Segment_Gateway_Commmands
             // Add internal code digits first, then customer key digits
             for (var ii = 0; ii <= 7; ii++)
             {
-                var exp = 7 - ii;
-                var conExp = Convert.ToInt32(Math.Pow(10, exp));
-                var charCon = Convert.ToByte(Convert.ToString((Convert.ToInt32((Convert.ToInt32((Math.Truncate((double)(InternalCode) / conExp))) % 10))))[0]);
-                key[ii] = charCon;
+                var conExp = Convert.ToInt32(Math.Pow(10, 7 - ii));
+                key[ii] = Convert.ToByte(Convert.ToString(InternalCode / conExp % 10)[0]);
             }
             for (var jj = 8; jj <= 15; jj++)
             {
-                var exp = 15 - jj;
-                var conExp = Convert.ToInt32(Math.Pow(10, exp));
-                var charCon = Convert.ToByte(Convert.ToString((Convert.ToInt32((Convert.ToInt32((Math.Truncate((double)(CustomerKey) / conExp))) % 10))))[0]);
-                key[jj] = charCon;
+                var conExp = Convert.ToInt32(Math.Pow(10, 15 - jj));
+                key[jj] = Convert.ToByte(Convert.ToString(CustomerKey / conExp % 10)[0]);
             }
             return key;  
         }
