@@ -356,7 +356,7 @@ namespace Multi_Segment_Gateway_Commmands
         }
 
         [DataMember(Name = "DTSOffset", EmitDefaultValue = false)]
-        private UInt16 DTSOffset
+        private UInt16 DSTOffset
         { 
             get { return _dstOffset; }
             set { _dstOffset = value; }

@@ -15,7 +15,7 @@ namespace Multi_Segment_Gateway_Commmands
         private Boolean _thursday;
         private Boolean _friday;
         private Boolean _saturday;
-        private Int32 _startTotalMintues;
+        private Int32 _startTotalMinutes;
         private Int32 _endTotalMinutes;
         private PassageModes _passageMode;
         private ScheduleModes _scheduleMode;
@@ -79,8 +79,8 @@ namespace Multi_Segment_Gateway_Commmands
         [DataMember(Name = "StartTotalMinutes")]
         public Int32 StartTotalMinutes
         {
-            get { return this._startTotalMintues; }
-            set { this._startTotalMintues = value; }
+            get { return this._startTotalMinutes; }
+            set { this._startTotalMinutes = value; }
         }
 
         [DataMember(Name = "EndTotalMinutes")]

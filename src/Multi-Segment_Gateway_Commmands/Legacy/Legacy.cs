@@ -554,7 +554,7 @@ namespace Multi_Segment_Gateway_Commmands {
             private Byte _firmwareUpdate;
 
             /* Is Lock in boot loader mode */
-            private uint _kockBootVersion;
+            private uint _lockBootVersion;
 
             /* Lock Firmware upgrade data */
             private byte[] _lockFirmwareUpgradeData;
